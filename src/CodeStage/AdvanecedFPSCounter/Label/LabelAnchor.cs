@@ -1,0 +1,13 @@
+namespace CodeStage.AdvanecedFPSCounter.Label
+{
+	/// <summary>
+	/// Corner in which to show FPS.
+	/// </summary>
+	public enum LabelAnchor : byte
+	{
+		UpperLeft,
+		UpperRight,
+		LowerLeft,
+		LowerRight
+	}
+}

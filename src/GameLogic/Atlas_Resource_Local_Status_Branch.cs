@@ -1,0 +1,38 @@
+using UnityEngine;
+
+namespace GameLogic
+{
+    public class Atlas_Resource_Local_Status_Branch : MonoBehaviour
+    {
+        /// <summary>
+        /// Closes the branch status tab window; skipped when no window is assigned in the scene.
+        /// </summary>
+        private void OnDisable()
+        {
+            if (null == m_Window)
+                return;
+            m_Window.GetComponent<Window_Local_Status_Branch>().Tab_Disable();
+        }
+
+        private void OnEnable()
+        {
+            // Disables first so enabling always starts from a reset tab, even if open.
+            OnDisable();
+
+            if (null == m_Window)
+                return;
+            m_Window.GetComponent<Window_Local_Status_Branch>().Tab_Enable();
+        }
+
+        private void Start()
+        {
+
+        }
+
+        private void Update()
+        {
+
+        }
+        public GameObject m_Window;
+    };
+}
