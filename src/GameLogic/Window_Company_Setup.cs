@@ -247,12 +247,12 @@ public bool  m_bEnable_Spanish = false;
 		
 		
 		//Language
-		if(m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>().m_S_Language == (int)eGameLanguage.Default_None)
+		if(m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>().m_S_Language == (int)eGameLanguage.None)
 		{
 		}
 		else
 		{
-			// With Default_None no button is highlighted. A stored value outside these six cases
+			// With None no button is highlighted. A stored value outside these six cases
 			// also leaves every button in its current colour.
 			switch( (eGameLanguage) m_GAMELOGIC.GetComponent<GameLogicData_LoadSave>().m_S_Language )
 			{

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+namespace GameLogic
+{
+    /// <summary>
+    /// News panel; only its title is localized here.
+    /// </summary>
+    public class Panel_News : MonoBehaviour
+    {
+        public GameObject m_Title_Label;
+
+        public void OnLocalize()
+        {
+            m_Title_Label.GetComponent<Custom_UILocalize>().Localize();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GameLogic
+{
+    public class Window_Company_Achievements : Window_Tab_Base
+    {
+    }
+}

@@ -1,0 +1,6 @@
+// Stand-in for the FPS counter component of an outside package: a plain component; nothing counts.
+using UnityEngine;
+
+public class AFPSCounter : MonoBehaviour
+{
+}
