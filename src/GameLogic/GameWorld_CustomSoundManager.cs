@@ -482,6 +482,7 @@ namespace GameLogic
                 m_BGM_Current.volume = 1.0f;
                 m_BGM_Current.Play();
                 m_BGM_Next = null;
+                return;
             }
 
             m_FadeTime += Time.deltaTime;

@@ -147,6 +147,8 @@ namespace UnityEngine
         {
             const BindingFlags c_Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             MethodInfo t_NoParameter = null;
+            MethodInfo t_Converted = null;
+            object t_ConvertedArgument = null;
             for (Type t_Type = a_Target.GetType(); null != t_Type; t_Type = t_Type.BaseType)
             {
                 foreach (MethodInfo t_Method in t_Type.GetMethods(c_Flags | BindingFlags.DeclaredOnly))
@@ -156,13 +158,26 @@ namespace UnityEngine
                     ParameterInfo[] t_vParameters = t_Method.GetParameters();
                     if (0 == t_vParameters.Length && null == t_NoParameter)
                         t_NoParameter = t_Method;
-                    object t_Argument;
-                    if (a_bWithValue && 1 == t_vParameters.Length && Convert_Value(a_Value, t_vParameters[0].ParameterType, out t_Argument))
+                    if (false == a_bWithValue || 1 != t_vParameters.Length)
+                        continue;
+                    Type t_Parameter = t_vParameters[0].ParameterType;
+                    if ((null == a_Value && false == t_Parameter.IsValueType) || t_Parameter.IsInstanceOfType(a_Value))
                     {
-                        Call(t_Method, a_Target, new object[] { t_Argument });
+                        Call(t_Method, a_Target, new object[] { a_Value });
                         return true;
                     }
+                    object t_Argument;
+                    if (null == t_Converted && Convert_Value(a_Value, t_Parameter, out t_Argument))
+                    {
+                        t_Converted = t_Method;
+                        t_ConvertedArgument = t_Argument;
+                    }
                 }
+            }
+            if (null != t_Converted)
+            {
+                Call(t_Converted, a_Target, new object[] { t_ConvertedArgument });
+                return true;
             }
             if (null == t_NoParameter)
                 return false;
@@ -185,10 +200,8 @@ namespace UnityEngine
         private static bool Convert_Value(object a_Value, Type a_Type, out object a_Result)
         {
             a_Result = a_Value;
-            if (null == a_Value)
-                return false == a_Type.IsValueType;
-            if (a_Type.IsInstanceOfType(a_Value))
-                return true;
+            if (null == a_Value || typeof(string) == a_Type)
+                return false;
             try
             {
                 if (a_Type.IsEnum)
