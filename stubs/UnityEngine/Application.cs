@@ -25,9 +25,6 @@ namespace UnityEngine
                     case "en": return SystemLanguage.English;
                     case "ja": return SystemLanguage.Japanese;
                     case "ko": return SystemLanguage.Korean;
-                    case "es": return SystemLanguage.Spanish;
-                    case "fr": return SystemLanguage.French;
-                    case "de": return SystemLanguage.German;
                     default: return SystemLanguage.Unknown;
                 }
             }

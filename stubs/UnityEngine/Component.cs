@@ -41,16 +41,6 @@ namespace UnityEngine
             return gameObject.GetComponentsInChildren<T>(a_bIncludeInactive);
         }
 
-        public void SendMessage(string a_strMethod)
-        {
-            gameObject.SendMessage(a_strMethod);
-        }
-
-        public void SendMessage(string a_strMethod, object a_Value)
-        {
-            gameObject.SendMessage(a_strMethod, a_Value);
-        }
-
         /// <summary>
         /// A copy of this component for Instantiate, not yet on any object.
         /// </summary>

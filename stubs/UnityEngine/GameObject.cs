@@ -17,10 +17,6 @@ namespace UnityEngine
         private bool m_bActiveSelf = true;
         private Transform m_Transform;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string a_Name)
         {
             name = a_Name;

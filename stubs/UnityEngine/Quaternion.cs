@@ -51,10 +51,5 @@ namespace UnityEngine
                 a_A.w * a_B.z + a_A.z * a_B.w + a_A.x * a_B.y - a_A.y * a_B.x,
                 a_A.w * a_B.w - a_A.x * a_B.x - a_A.y * a_B.y - a_A.z * a_B.z);
         }
-
-        public override string ToString()
-        {
-            return string.Format(System.Globalization.CultureInfo.InvariantCulture, "({0:F3}, {1:F3}, {2:F3}, {3:F3})", x, y, z, w);
-        }
     }
 }
