@@ -19,6 +19,7 @@ public class Start_And_Save_Tests : Game_Test
 		Assert.Equal( "Rank", Text( "Rank_Label" ) );
 		Assert.True( Shown( "FastTimeMode_Btn" ) );
 		Assert.True( Music( "BGM_GameMain" ).isPlaying );
+		Assert.Equal( 1f, Music( "BGM_GameMain" ).volume );
 		Assert.False( OnOff.IsVisible_Window() );
 	}
 
