@@ -1,8 +1,6 @@
-using System;
 using System.Globalization;
 using System.IO;
 using GameLogic;
-using UnityEngine;
 using Xunit;
 
 public class Start_And_Save_Tests : Game_Test
