@@ -140,6 +140,7 @@ public class Game_Scene
 		Panel_MainControl t_Panel_MainControl = t_MainControl.AddComponent<Panel_MainControl>();
 		t_Panel_MainControl.m_MainControlBoard = Add_Sprite( "MainControlBoard", t_MainControl, "MainControlBoard" );
 		t_Panel_MainControl.m_MainControlBoard.SetActive( false );
+		t_Panel_MainControl.m_GAMELOGIC = m_GAMELOGIC;
 		t_Panel_MainControl.m_GlobalVisualStatistics = Add_Sprite( "GlobalVisualStatistics", t_MainControl, "Statistics" );
 		Add_Button( "Global_Farm_Btn", t_MainControl, "Btn_Global_Farm" );
 
@@ -169,6 +170,7 @@ public class Game_Scene
 		m_Window_Company = Add( "Window_Company", m_UI_Root );
 		m_Window_Company.SetActive( false );
 		Add_Label( "Window_Company_Title", m_Window_Company, "UI_WI_COMPANY_TITLE" );
+		Add_Button( "Window_Company_Close_Btn", m_Window_Company, "Btn_Close" );
 		Window_Company t_Window = m_Window_Company.AddComponent<Window_Company>();
 		t_Window.m_GAMELOGIC = m_GAMELOGIC;
 		t_Window.m_UI_Event_Handler = m_UI_Event_Handler;
@@ -217,6 +219,7 @@ public class Game_Scene
 
 		m_Window_Global_Farm = Add( "Window_Global_Farm", m_UI_Root );
 		m_Window_Global_Farm.SetActive( false );
+		Add_Button( "Window_Global_Farm_Close_Btn", m_Window_Global_Farm, "Btn_Close" );
 		Window_Global_Farm t_Farm = m_Window_Global_Farm.AddComponent<Window_Global_Farm>();
 		t_Farm.m_GAMELOGIC = m_GAMELOGIC;
 		t_Farm.m_UI_Event_Handler = m_UI_Event_Handler;
@@ -254,6 +257,7 @@ public class Game_Scene
 		t_Manager.m_Windows[(int)eUIWindowType.Local_Status] = t_Local;
 		t_Manager.m_Y_MessageBox = Add_Sprite( "Y_MessageBox", m_UI_Root, "MessageBox" );
 		t_Manager.m_Y_MessageBox_Label = Add_Label( "Y_MessageBox_Label", t_Manager.m_Y_MessageBox, "" ).gameObject;
+		Add_Button( "Y_MessageBox_OK_Btn", t_Manager.m_Y_MessageBox, "Btn_OK" );
 		t_Manager.m_Y_MessageBox.SetActive( false );
 	}
 

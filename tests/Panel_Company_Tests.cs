@@ -52,7 +52,9 @@ public class Panel_Company_Tests : Game_Test
 		Assert.False( Shown( "Tab_Setup_Content" ) );
 		Assert.Equal( "Open", Last_Sound );
 
-		OnOff.SetOnOff_Window( eUIWindowType.Company, 0, false, true );
+		Tap( "Window_Company OnClick_CLOSE Window_Company_Close_Btn" );
+		Assert.False( Shown( "Window_Company" ) );
+		Assert.Equal( "Close", Last_Sound );
 		Tap( "Panel_Company Clicked_Panel_SetupIcon" );
 		Assert.True( Shown( "Tab_Setup_Content" ) );
 		Assert.False( Shown( "Tab_Achievements_Content" ) );
@@ -92,6 +94,11 @@ public class Panel_Company_Tests : Game_Test
 		Assert.Equal( "Open_Insufficient", Last_Sound );
 		EngineLoop.RunFrames( 125 );
 		Assert.Equal( "2014-01-02", Text( "Date_Label" ) );
+
+		Tap( "GAMELOGIC On_Y_MessageBox_Click_OK Y_MessageBox_OK_Btn" );
+		Assert.False( OnOff.IsVisible_Y_MessageBox() );
+		Tap( "Panel_Company Clicked_Panel_SetFastTimeMode FastTimeMode_Btn" );
+		Assert.True( OnOff.IsVisible_Y_MessageBox() );
 	}
 
 	[Fact]

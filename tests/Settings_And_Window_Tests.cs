@@ -116,11 +116,12 @@ public class Settings_And_Window_Tests : Game_Test
 		Start_Game();
 		Assert.True( Shown( "Global_Farm_New_Icon" ) );
 
-		OnOff.SetOnOff_Window( eUIWindowType.Global_Farm, 0, true, true );
+		Tap( "Panel_MainControl Clicked_Panel_Global_Farm Global_Farm_Btn" );
+		Assert.True( Shown( "Window_Global_Farm" ) );
 		Assert.False( Shown( "Global_Farm_New_Icon" ) );
 		Assert.Equal( eHaveStatus.NotHave, Save.m_S_GlobalFarm );
 
-		Tap( "Window_Global_Farm OnClick_CLOSE" );
+		Tap( "Window_Global_Farm OnClick_CLOSE Window_Global_Farm_Close_Btn" );
 		Assert.False( Shown( "Window_Global_Farm" ) );
 		Assert.Equal( "Close", Last_Sound );
 	}

@@ -68,6 +68,11 @@ namespace GameLogic
         {
             SetOnOff_Window(eUIWindowType.Global_Farm, 0, false, true);
         }
+
+        public void On_Window_Company_Click_CLOSE(GameObject a_Type)
+        {
+            SetOnOff_Window(eUIWindowType.Company, 0, false, true);
+        }
         #endregion
 
         #region Message Box
@@ -93,6 +98,11 @@ namespace GameLogic
             }
 
             m_Y_MessageBox.SetActive(a_bOn);
+        }
+
+        public void On_Y_MessageBox_Click_OK(GameObject a_Type)
+        {
+            m_Y_MessageBox.SetActive(false);
         }
         #endregion
 

@@ -22,6 +22,11 @@ public class Window_Company : MonoBehaviour {
 		m_UI_Event_Handler.GetComponent<GameWorld_UIEventHandler>().OnClick_UIArea( a_Type );
 	}
 
+	public void OnClick_CLOSE( GameObject a_Type )
+	{
+		m_GAMELOGIC.GetComponent<GameOnOffManager>().On_Window_Company_Click_CLOSE( a_Type );
+	}
+
 	public void SetTab( int a_nTab )
 	{
 		for( int i = 0; i < m_Tab_Contents.Length; i++ )
