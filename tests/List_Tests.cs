@@ -130,6 +130,10 @@ public class List_Tests : Game_Test
 		Assert.False( Find( "Region icon Show8/_icon6" ).activeSelf );
 		Assert.False( Find( "Region icon Show8/_icon7" ).activeSelf );
 
+		t_Regions.SetFlag( 8, ref t_vNames );
+		Assert.True( Find( "Region icon Show8/_icon6" ).activeSelf );
+		Assert.True( Find( "Region icon Show8/_icon7" ).activeSelf );
+
 		t_Regions.SetFlag( 2, ref t_vNames );
 		Assert.False( Find( "Region icon Show8" ).activeSelf );
 		Assert.Equal( "R1", Find( "Region icon Show2/_icon1" ).GetComponent<UISprite>().spriteName );

@@ -43,6 +43,8 @@ namespace GameLogic
         /// </summary>
         bool GameLoadFile(string a_strFileName)
         {
+            ES2Reader t_Reader = null;
+
             try
             {
                 if (!ES2.Exists(a_strFileName))
@@ -50,7 +52,7 @@ namespace GameLogic
                     return false;
                 }
 
-                ES2Reader t_Reader = ES2Reader.Create(a_strFileName);
+                t_Reader = ES2Reader.Create(a_strFileName);
 
                 bool t_bResult = GetComponent<GameLogicData_LoadSave>().Load(ref t_Reader);
 
@@ -60,6 +62,8 @@ namespace GameLogic
             }
             catch
             {
+                if (null != t_Reader)
+                    t_Reader.Dispose();
                 return false;
             }
         }
@@ -71,6 +75,7 @@ namespace GameLogic
             GetComponent<GameLogicData_LoadSave>().Save(ref t_Writer);
 
             t_Writer.Save(false);
+            t_Writer.Dispose();
         }
 
         /// <summary>

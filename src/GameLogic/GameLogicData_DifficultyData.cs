@@ -59,6 +59,7 @@ namespace GameLogic
 			string _filename = "TC_SaveFile_Difficulty.dat";
 
 			bool _result = false;
+			ES2Reader _reader = null;
 
 			try
 			{
@@ -69,15 +70,17 @@ namespace GameLogic
 					return false;
 				}
 
-				ES2Reader _reader	= ES2Reader.Create(_filename);
+				_reader	= ES2Reader.Create(_filename);
 
 				_result = this.gameObject.GetComponent<GameLogicData_DifficultyData_LoadSave>().Load(ref _reader);	// 로드
 
-				// Dispose is skipped when Load throws, since the catch returns straight away.
 				_reader.Dispose();
 			}
 			catch
 			{
+				// When Load throws, the reader is released here before returning.
+				if (null != _reader)
+					_reader.Dispose();
 				return false;
 			}
 
@@ -90,10 +93,11 @@ namespace GameLogic
 		public void GameDifficultySaveFile ()
 		{
 			string _filename = "TC_SaveFile_Difficulty.dat";
+			ES2Writer _writer = null;
 
 			try
 			{
-				ES2Writer _writer	= ES2Writer.Create (_filename);
+				_writer	= ES2Writer.Create (_filename);
 
 				this.gameObject.GetComponent<GameLogicData_DifficultyData_LoadSave>().Save(ref _writer);	// save
 
@@ -103,6 +107,11 @@ namespace GameLogic
 			}
 			catch
 			{
+			}
+			finally
+			{
+				if (null != _writer)
+					_writer.Dispose();
 			}
 		}
 

@@ -55,7 +55,7 @@ namespace GameLogic
                     }
                     break;
                 // Counts 5 to 8 share the eight-slot panel. Slots beyond the count are hidden by
-                // hand.
+                // hand, and slots from 5 up within the count are shown again.
                 case 5:
                     {
                         GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
@@ -74,6 +74,7 @@ namespace GameLogic
                     {
                         GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
                         gameObject1.SetActive(true);
+                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(true);
                         gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
                         gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
                         gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
@@ -88,6 +89,8 @@ namespace GameLogic
                     {
                         GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
                         gameObject1.SetActive(true);
+                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(true);
+                        gameObject1.transform.FindChild("_icon6").gameObject.SetActive(true);
                         gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
                         gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
                         gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
@@ -102,6 +105,9 @@ namespace GameLogic
                     {
                         GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
                         gameObject1.SetActive(true);
+                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(true);
+                        gameObject1.transform.FindChild("_icon6").gameObject.SetActive(true);
+                        gameObject1.transform.FindChild("_icon7").gameObject.SetActive(true);
                         gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
                         gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
                         gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];

@@ -157,12 +157,12 @@ namespace GameLogic
 	public enum eGameNewsFaceType
 	{
 		/// <summary>
-		/// CEO_Player is set to 16 on purpose. CEO_01 starts at 3 and counts up from there.
+		/// CEO_Player is set to 20, past CEO_17, so no CEO face shares its value. CEO_01 starts at 3 and counts up from there.
 		/// </summary>
 		None = 0,
 		NewsAnchor_1 = 1,
 		NewsAnchor_2 = 2,
-		CEO_Player = 16,
+		CEO_Player = 20,
 		CEO_01 = 3,
 		CEO_02,
 		CEO_03,

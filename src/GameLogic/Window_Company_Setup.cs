@@ -38,8 +38,8 @@ public class Window_Company_Setup : MonoBehaviour {
  public GameObject m_Lang_Korean_Btn;
  public GameObject m_Lang_Spanish_Btn;
 /// <summary>
-/// These six flags are read only by OnGameInit. A language left false gets the unactivated colour
-/// and loses its collider, so it cannot be picked.
+/// These six flags are read by OnGameInit and ChangeLocalization. A language left false gets the
+/// unactivated colour and loses its collider, so it cannot be picked.
 /// </summary>
 public bool  m_bEnable_English = false;
 public bool  m_bEnable_Japanese = false;
@@ -206,17 +206,17 @@ public bool  m_bEnable_Spanish = false;
 	}
 	
 	/// <summary>
-	/// Resets all six language buttons to unselected and saves the game without the true flag. Each
-	/// caller marks its own button afterwards.
+	/// Resets all six language buttons to unselected, or to unactivated for a language turned off,
+	/// and saves the game without the true flag. Each caller marks its own button afterwards.
 	/// </summary>
 	private void ChangeLocalization()
 	{
-		m_Lang_English_Btn.GetComponent<UISprite>().color = GameCommonStruct.CONST_COLOR___UNSELECTEDITEM;
-		m_Lang_Japanese_Btn.GetComponent<UISprite>().color = GameCommonStruct.CONST_COLOR___UNSELECTEDITEM;
-		m_Lang_Chinese_Traditional_Btn.GetComponent<UISprite>().color = GameCommonStruct.CONST_COLOR___UNSELECTEDITEM;
-		m_Lang_Chinese_Simplified_Btn.GetComponent<UISprite>().color = GameCommonStruct.CONST_COLOR___UNSELECTEDITEM;
-		m_Lang_Korean_Btn.GetComponent<UISprite>().color = GameCommonStruct.CONST_COLOR___UNSELECTEDITEM;
-		m_Lang_Spanish_Btn.GetComponent<UISprite>().color = GameCommonStruct.CONST_COLOR___UNSELECTEDITEM;
+		m_Lang_English_Btn.GetComponent<UISprite>().color = m_bEnable_English ? GameCommonStruct.CONST_COLOR___UNSELECTEDITEM : GameCommonStruct.CONST_COLOR___UNACTIVATEDITEM;
+		m_Lang_Japanese_Btn.GetComponent<UISprite>().color = m_bEnable_Japanese ? GameCommonStruct.CONST_COLOR___UNSELECTEDITEM : GameCommonStruct.CONST_COLOR___UNACTIVATEDITEM;
+		m_Lang_Chinese_Traditional_Btn.GetComponent<UISprite>().color = m_bEnable_Chinese_Traditional ? GameCommonStruct.CONST_COLOR___UNSELECTEDITEM : GameCommonStruct.CONST_COLOR___UNACTIVATEDITEM;
+		m_Lang_Chinese_Simplified_Btn.GetComponent<UISprite>().color = m_bEnable_Chinese_Simplified ? GameCommonStruct.CONST_COLOR___UNSELECTEDITEM : GameCommonStruct.CONST_COLOR___UNACTIVATEDITEM;
+		m_Lang_Korean_Btn.GetComponent<UISprite>().color = m_bEnable_Korean ? GameCommonStruct.CONST_COLOR___UNSELECTEDITEM : GameCommonStruct.CONST_COLOR___UNACTIVATEDITEM;
+		m_Lang_Spanish_Btn.GetComponent<UISprite>().color = m_bEnable_Spanish ? GameCommonStruct.CONST_COLOR___UNSELECTEDITEM : GameCommonStruct.CONST_COLOR___UNACTIVATEDITEM;
 		
 		m_GAMELOGIC.GetComponent<GameLogicData>().GameSaveFile(false);
 	}

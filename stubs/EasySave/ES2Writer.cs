@@ -3,7 +3,7 @@
 using System;
 using System.IO;
 
-public class ES2Writer
+public class ES2Writer : IDisposable
 {
     private string m_strFile;
     private MemoryStream m_Stream = new MemoryStream();
@@ -40,5 +40,10 @@ public class ES2Writer
     {
         m_Writer.Flush();
         File.WriteAllBytes(ES2.Path_Of(m_strFile), m_Stream.ToArray());
+    }
+
+    public void Dispose()
+    {
+        m_Writer.Dispose();
     }
 }
