@@ -1,4 +1,4 @@
-namespace CodeStage.AdvanecedFPSCounter.Label
+namespace CodeStage.AdvancedFPSCounter.Label
 {
 	/// <summary>
 	/// Corner in which to show FPS.
