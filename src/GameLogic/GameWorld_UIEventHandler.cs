@@ -55,13 +55,13 @@ namespace GameLogic
             // A stored language of 0 means none was chosen yet, so the device language picks one;
             // only the Chinese branch writes a value back, so the other languages ask again on
             // every load.
-            if(0 == loadSave.m_S_Language)
+            if((int)eGameLanguage.None == loadSave.m_S_Language)
             {
                 switch( Application.systemLanguage )
                 {
                     case SystemLanguage.Chinese:
                         Localization.instance.currentLanguage	= "Lang_Chinese_Simplified";
-                        loadSave.m_S_Language					= 4;
+                        loadSave.m_S_Language					= (int)eGameLanguage.Chinese_Simplified;
                         break;
 
                     case SystemLanguage.English:
@@ -260,47 +260,47 @@ namespace GameLogic
                 {
                     // Each keyword has its own slot in m_vS_InternetCommunityEvent; the slot is
                     // set to 1 after granting, so the same reward is never given twice.
-                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ 4 ] )
+                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_jean_nicot ] )
                     {
                         m_GameOnOffManager.Apply_Value_Diamond( 3600, eSpecialPayType.None );
                         m_GameOnOffManager.Spawn_SoundEffect( eGameSoundEffectType.Simple_Success );
-                        loadSave.m_vS_InternetCommunityEvent[ 4 ] = 1;
+                        loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_jean_nicot ] = 1;
                     }
                 }
                 else if( temp_name.Contains( "ppomppu" ) )
                 {
-                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ 28 ] )
+                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_ppomppu ] )
                     {
                         m_GameOnOffManager.Apply_Value_Diamond( 100, eSpecialPayType.None );
                         m_GameOnOffManager.Spawn_SoundEffect( eGameSoundEffectType.Simple_Success );
-                        loadSave.m_vS_InternetCommunityEvent[ 28 ] = 1;
+                        loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_ppomppu ] = 1;
                     }
                 }
                 else if( temp_name.Contains( "parkoz" ) )
                 {
-                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ 29 ] )
+                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_parkoz ] )
                     {
                         m_GameOnOffManager.Apply_Value_Diamond( 100, eSpecialPayType.None );
                         m_GameOnOffManager.Spawn_SoundEffect( eGameSoundEffectType.Simple_Success );
-                        loadSave.m_vS_InternetCommunityEvent[ 29 ] = 1;
+                        loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_parkoz ] = 1;
                     }
                 }
                 else if( temp_name.Contains( "ruliweb" ) )
                 {
-                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ 30 ] )
+                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_ruliweb ] )
                     {
                         m_GameOnOffManager.Apply_Value_Diamond( 100, eSpecialPayType.None );
                         m_GameOnOffManager.Spawn_SoundEffect( eGameSoundEffectType.Simple_Success );
-                        loadSave.m_vS_InternetCommunityEvent[ 30 ] = 1;
+                        loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_ruliweb ] = 1;
                     }
                 }
                 else if( (temp_name.Contains( "8668" ) ) || (temp_name.Contains( "rgrong" ) ) )
                 {
-                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ 31 ] )
+                    if( 0 == loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_rgrong_last ] )
                     {
                         m_GameOnOffManager.Apply_Value_Diamond( 200, eSpecialPayType.None );
                         m_GameOnOffManager.Spawn_SoundEffect( eGameSoundEffectType.Simple_Success );
-                        loadSave.m_vS_InternetCommunityEvent[ 31 ] = 1;
+                        loadSave.m_vS_InternetCommunityEvent[ (int)eGameInternetCommunityEvent.Index_rgrong_last ] = 1;
                     }
                 }
             }
