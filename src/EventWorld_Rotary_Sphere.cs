@@ -81,8 +81,7 @@ public class EventWorld_Rotary_Sphere : MonoBehaviour {
 		m_Target_BG.GetComponent<FixedJoint>().connectedBody = null;
 		gameObject.transform.position = m_vFromPos;
 
-		float lt_fRandomPos = Random.Range( m_fRandomYPos_Min, m_fRandomYPos_Max );
-		m_vToPos.y = lt_fRandomPos;
+		m_vToPos.y = Random.Range( m_fRandomYPos_Min, m_fRandomYPos_Max );
 
 		if( StaticDataSingleton.m_bDebugLogMode ) {
 		}

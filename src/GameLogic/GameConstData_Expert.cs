@@ -5,7 +5,7 @@ namespace GameLogic {
 	/// Tuning record for one expert; it holds values only, and the numbered sprite and localization
 	/// names are built from the index passed in, not from any field here.
 	/// </summary>
-	public class GameConstData_Expert : object {
+	public class GameConstData_Expert {
 		public byte m_Const_RankCondition;
 
 		public eGameCostType m_Const_eGameCostType_Development;

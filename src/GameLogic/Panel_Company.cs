@@ -68,7 +68,7 @@ namespace GameLogic
             if( 0 > a_Value_0_100 || 100 < a_Value_0_100 )
                 return;
 
-            m_Exp_ScrollBar.GetComponent<UIScrollBar>().barSize = ((float)a_Value_0_100 / 100f);
+            m_Exp_ScrollBar.GetComponent<UIScrollBar>().barSize = (a_Value_0_100 / 100f);
         }
 
         private void SetDate(ref System.DateTime a_Time)
@@ -109,12 +109,8 @@ namespace GameLogic
 
         public void Refresh_Rank_Exp()
         {
-            // The rank value is read but not passed on; SetRank only re-localizes the rank label.
-            UInt32 l_Value_0 = c_GameLogicData_LoadSave.m_S_Rank;
-            Int32  l_Value_1 = c_GameLogicData_LoadSave.m_EXP_Percentage;
-
             SetRank();
-            SetExp(l_Value_1);
+            SetExp(c_GameLogicData_LoadSave.m_EXP_Percentage);
         }
         public void Refresh_Date()
         {
@@ -133,7 +129,7 @@ namespace GameLogic
             for (int j = 0; j < 55; j++)
             {
                 if ( 1 <= (int)c_GameLogicData_LoadSave.m_vS_Achievements_Value[j] &&
-                     0    == (int)c_GameLogicData_LoadSave.m_vS_Achievements_NewNotify[j] )
+                     eNewNotify.Not_Confirm == c_GameLogicData_LoadSave.m_vS_Achievements_NewNotify[j] )
                 {
                     SetVisible_New(true);
                     // Only sets the marker on; a refresh that finds nothing leaves an existing

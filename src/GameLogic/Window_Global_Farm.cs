@@ -36,14 +36,7 @@ public class Window_Global_Farm : MonoBehaviour {
 	/// </summary>
 	public void Check_New()
 	{
-   		bool t_bBool = false;
-   		
-   		if( GetComponent<Window_Global_Farm_Management>().Check_New( ) == true )
-   		{
- 			t_bBool = true;
-   		}
-   		
-   		m_Panel_Global_Farm_New_Icon.SetActive( t_bBool );
+   		m_Panel_Global_Farm_New_Icon.SetActive( GetComponent<Window_Global_Farm_Management>().Check_New( ) );
 	}
 
 
