@@ -32,88 +32,88 @@ namespace GameLogic
                 // group.
                 case 1:
                     {
-                        GameObject _1 = base.gameObject.transform.FindChild("_1").gameObject;
-                        _1.SetActive(true);
-                        _1.transform.FindChild("_icon").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        GameObject t_Group = gameObject.transform.FindChild("_1").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
                         break;
                     }
                 // From here on, icons are numbered from zero, and icon k takes string k.
                 case 2:
                     {
-                        GameObject _2 = base.gameObject.transform.FindChild("_2").gameObject;
-                        _2.SetActive(true);
-                        _2.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _2.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        GameObject t_Group = gameObject.transform.FindChild("_2").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
                         break;
                     }
                 case 3:
                     {
-                        GameObject _3 = base.gameObject.transform.FindChild("_3").gameObject;
-                        _3.SetActive(true);
-                        _3.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _3.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        _3.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        GameObject t_Group = gameObject.transform.FindChild("_3").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Group.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
                         break;
                     }
                 case 4:
                     {
-                        GameObject _4 = base.gameObject.transform.FindChild("_4").gameObject;
-                        _4.SetActive(true);
-                        _4.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _4.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        _4.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        _4.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        GameObject t_Group = gameObject.transform.FindChild("_4").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Group.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Group.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
                         break;
                     }
                 case 5:
                     {
-                        GameObject _5 = base.gameObject.transform.FindChild("_5").gameObject;
-                        _5.SetActive(true);
-                        _5.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _5.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        _5.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        _5.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        _5.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        GameObject t_Group = gameObject.transform.FindChild("_5").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Group.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Group.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Group.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
                         break;
                     }
                 case 6:
                     {
-                        GameObject _6 = base.gameObject.transform.FindChild("_6").gameObject;
-                        _6.SetActive(true);
-                        _6.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _6.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        _6.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        _6.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        _6.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        _6.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
+                        GameObject t_Group = gameObject.transform.FindChild("_6").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Group.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Group.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Group.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Group.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
                         break;
                     }
                 case 7:
                     {
-                        GameObject _7 = base.gameObject.transform.FindChild("_7").gameObject;
-                        _7.SetActive(true);
-                        _7.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _7.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        _7.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        _7.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        _7.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        _7.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
-                        _7.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
+                        GameObject t_Group = gameObject.transform.FindChild("_7").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Group.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Group.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Group.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Group.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
+                        t_Group.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
                         break;
                     }
                 // The largest group; its eight icons consume the first eight strings.
                 case 8:
                     {
-                        GameObject _8 = base.gameObject.transform.FindChild("_8").gameObject;
-                        _8.SetActive(true);
-                        _8.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        _8.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        _8.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        _8.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        _8.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        _8.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
-                        _8.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
-                        _8.transform.FindChild("_icon7").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[7];
+                        GameObject t_Group = gameObject.transform.FindChild("_8").gameObject;
+                        t_Group.SetActive(true);
+                        t_Group.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Group.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Group.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Group.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Group.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Group.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
+                        t_Group.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
+                        t_Group.transform.FindChild("_icon7").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[7];
                         break;
                     }
             }
@@ -125,14 +125,14 @@ namespace GameLogic
         /// </summary>
         private void ClearFlag()
         {
-            base.gameObject.transform.FindChild("_1").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_2").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_3").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_4").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_5").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_6").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_7").gameObject.SetActive(false);
-            base.gameObject.transform.FindChild("_8").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_1").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_2").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_3").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_4").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_5").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_6").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_7").gameObject.SetActive(false);
+            gameObject.transform.FindChild("_8").gameObject.SetActive(false);
         }
 
         private void Start()

@@ -22,100 +22,100 @@ namespace GameLogic
             {
                 case 1:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show1").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show1").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
                     }
                     break;
                 case 2:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show2").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show2").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
                     }
                     break;
                 case 3:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show3").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show3").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Panel.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
                     }
                     break;
                 case 4:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show4").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        gameObject1.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show4").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Panel.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Panel.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
                     }
                     break;
                 // Counts 5 to 8 share the eight-slot panel. Slots beyond the count are hidden by
                 // hand, and slots from 5 up within the count are shown again.
                 case 5:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        gameObject1.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        gameObject1.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(false);
-                        gameObject1.transform.FindChild("_icon6").gameObject.SetActive(false);
-                        gameObject1.transform.FindChild("_icon7").gameObject.SetActive(false);
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show8").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Panel.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Panel.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Panel.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Panel.transform.FindChild("_icon5").gameObject.SetActive(false);
+                        t_Panel.transform.FindChild("_icon6").gameObject.SetActive(false);
+                        t_Panel.transform.FindChild("_icon7").gameObject.SetActive(false);
                     }
                     break;
                 case 6:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        gameObject1.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        gameObject1.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        gameObject1.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
-                        gameObject1.transform.FindChild("_icon6").gameObject.SetActive(false);
-                        gameObject1.transform.FindChild("_icon7").gameObject.SetActive(false);
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show8").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon5").gameObject.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Panel.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Panel.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Panel.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Panel.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
+                        t_Panel.transform.FindChild("_icon6").gameObject.SetActive(false);
+                        t_Panel.transform.FindChild("_icon7").gameObject.SetActive(false);
                     }
                     break;
                 case 7:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(true);
-                        gameObject1.transform.FindChild("_icon6").gameObject.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        gameObject1.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        gameObject1.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        gameObject1.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
-                        gameObject1.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
-                        gameObject1.transform.FindChild("_icon7").gameObject.SetActive(false);
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show8").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon5").gameObject.SetActive(true);
+                        t_Panel.transform.FindChild("_icon6").gameObject.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Panel.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Panel.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Panel.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Panel.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
+                        t_Panel.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
+                        t_Panel.transform.FindChild("_icon7").gameObject.SetActive(false);
                     }
                     break;
                 case 8:
                     {
-                        GameObject gameObject1 = gameObject.transform.FindChild("Region icon Show8").gameObject;
-                        gameObject1.SetActive(true);
-                        gameObject1.transform.FindChild("_icon5").gameObject.SetActive(true);
-                        gameObject1.transform.FindChild("_icon6").gameObject.SetActive(true);
-                        gameObject1.transform.FindChild("_icon7").gameObject.SetActive(true);
-                        gameObject1.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
-                        gameObject1.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
-                        gameObject1.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
-                        gameObject1.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
-                        gameObject1.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
-                        gameObject1.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
-                        gameObject1.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
-                        gameObject1.transform.FindChild("_icon7").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[7];
+                        GameObject t_Panel = gameObject.transform.FindChild("Region icon Show8").gameObject;
+                        t_Panel.SetActive(true);
+                        t_Panel.transform.FindChild("_icon5").gameObject.SetActive(true);
+                        t_Panel.transform.FindChild("_icon6").gameObject.SetActive(true);
+                        t_Panel.transform.FindChild("_icon7").gameObject.SetActive(true);
+                        t_Panel.transform.FindChild("_icon0").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[0];
+                        t_Panel.transform.FindChild("_icon1").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[1];
+                        t_Panel.transform.FindChild("_icon2").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[2];
+                        t_Panel.transform.FindChild("_icon3").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[3];
+                        t_Panel.transform.FindChild("_icon4").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[4];
+                        t_Panel.transform.FindChild("_icon5").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[5];
+                        t_Panel.transform.FindChild("_icon6").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[6];
+                        t_Panel.transform.FindChild("_icon7").gameObject.GetComponent<UISprite>().spriteName = a_vStrings[7];
                     }
                     break;
             }
